@@ -1,0 +1,8 @@
+namespace GardeTro.Common
+{
+    public enum Response
+    {
+        Success,
+        NotFound
+    }
+}

@@ -1,0 +1,18 @@
+using System.Net.Mail;
+
+// Sends the site's HTML mails through the SmtpClient that web.config's system.net/mailSettings sets up.
+public class Mail
+{
+    public void SendEmail(string body, string to, string subject)
+    {
+        MailMessage message = new MailMessage();
+        message.To.Add(to);
+        message.Subject = subject;
+        message.Body = body;
+        message.IsBodyHtml = true;
+        using (SmtpClient client = new SmtpClient())
+        {
+            client.Send(message);
+        }
+    }
+}

@@ -1,0 +1,4 @@
+public partial class attractions
+{
+    protected global::System.Web.UI.WebControls.Image imgFeature;
+}

@@ -1,0 +1,4 @@
+public partial class location
+{
+    protected global::Subgurim.Controles.GMap GMap1;
+}
