@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 dotnet build -v q -nologo tests/Tests.csproj || exit 1
 ./run.sh > run.log 2>&1 &
 for i in $(seq 120); do
-    curl -s -o /dev/null http://127.0.0.1:8080/Contact.aspx && break
+    curl -sf -o /dev/null http://127.0.0.1:8080/Contact.aspx && break
     kill -0 $! 2>/dev/null || { cat run.log; exit 1; }
     sleep 1
 done

@@ -4,12 +4,16 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
+using Xunit;
 
 // A browser session on the site that test.sh started: it keeps the session cookie, and posts
 // Web Forms postbacks with the page's fields, as a browser sends them.
 public class Site
 {
     readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+
+    // A browser's User-Agent, so that the site renders for it as for one (client-side validation included).
+    public Site() { http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) Chrome/120.0 Safari/537.36"); }
     public Uri Url { get; private set; }
     public string Html { get; private set; }
 
@@ -44,30 +48,48 @@ public class Site
         return Load(http.PostAsync(new Uri(Url, action), new FormUrlEncodedContent(form)));
     }
 
-    // The first postback target that the page names in __doPostBack('target', 'argument') calls with this argument.
-    public string TargetOf(string argument)
+    // The postback target of the link that shows this text.
+    public string LinkTarget(string text)
     {
-        return Regex.Match(WebUtility.HtmlDecode(Html), @"__doPostBack\('([^']*)','" + Regex.Escape(argument) + "'\\)").Groups[1].Value;
+        Match m = Regex.Match(Html, @"href=""javascript:__doPostBack\(&#39;([^&]*)&#39;,&#39;&#39;\)"">" + Regex.Escape(text) + "</a>");
+        Assert.True(m.Success, "no link " + text);
+        return m.Groups[1].Value;
     }
 
     public static string Attribute(string tag, string name)
     {
-        Match m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
+        Match m = Regex.Match(tag ?? "", "\\s" + name + "=\"([^\"]*)\"");
         return m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value) : null;
     }
 
-    // The text of the element with this id, its tags removed; null if the page doesn't render it.
-    public string Text(string id)
+    // The element whose id is id, or inside a grid ends in _id_N: its text with tags removed, or null
+    // when the page doesn't render it; Tag gives its opening tag.
+    public static string Text(string html, string id)
     {
-        Match m = Regex.Match(Html, "<(\\w+)[^>]*\\sid=\"" + Regex.Escape(id) + "\"[^>]*>(.*?)</\\1>", RegexOptions.Singleline);
+        Match m = Regex.Match(html, "<(\\w+)[^>]*\\sid=\"(?:[^\"]*_)?" + id + "(?:_\\d+)?\"[^>]*>(.*?)</\\1>", RegexOptions.Singleline);
         return m.Success ? WebUtility.HtmlDecode(Regex.Replace(m.Groups[2].Value, "<[^>]*>", "")).Trim() : null;
     }
 
-    // The opening tag of the element with this id; null if the page doesn't render it.
-    public string Tag(string id)
+    public static string Tag(string html, string id)
     {
-        Match m = Regex.Match(Html, "<[^>]*\\sid=\"" + Regex.Escape(id) + "\"[^>]*>");
+        Match m = Regex.Match(html, "<[^>]*\\sid=\"(?:[^\"]*_)?" + id + "(?:_\\d+)?\"[^>]*>");
         return m.Success ? m.Value : null;
+    }
+
+    public string Text(string id) { return Text(Html, id); }
+    public string Tag(string id) { return Tag(Html, id); }
+
+    // The rows of a grid, each as its HTML.
+    public List<string> Rows(string grid)
+    {
+        Match table = Regex.Match(Html, "<table[^>]*id=\"" + grid + "\"[^>]*>(.*?)</table>", RegexOptions.Singleline);
+        return table.Success ? Regex.Split(table.Groups[1].Value, "</tr>\\s*<tr>").ToList() : new List<string>();
+    }
+
+    // What each row of a grid shows in the element with this id.
+    public List<string> Column(string grid, string id)
+    {
+        return Rows(grid).Select(r => Text(r, id)).ToList();
     }
 
     string Load(System.Threading.Tasks.Task<HttpResponseMessage> request)

@@ -139,7 +139,7 @@ public partial class request_form : System.Web.UI.Page
         txtHullNumber.Text = "";
         txtHullColor.Text = "";
         txtHullTypeOthers.Text = "";
-        rblTypeBoat.SelectedValue = "";
+        rblHullType.SelectedValue = "";
         txtEngineMake.Text = "";
         txtArrivalDate.Text = "";
         txtLengthOfStay.Text = "";
