@@ -37,7 +37,7 @@ public class Site
                 Match option = Regex.Match(m.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
                 form[name] = WebUtility.HtmlDecode(option.Success ? option.Groups[1].Value : Regex.Match(m.Groups[2].Value, "value=\"([^\"]*)\"").Groups[1].Value);
             }
-            else form[name] = m.Groups[1].Value == "textarea" ? WebUtility.HtmlDecode(m.Groups[3].Value) : Attribute(m.Value, "value") ?? "";
+            else form[name] = m.Groups[1].Value == "textarea" ? WebUtility.HtmlDecode(Regex.Replace(m.Groups[3].Value, "^\r?\n", "")) : Attribute(m.Value, "value") ?? "";
         }
         Match button = Regex.Match(Html, "<input type=\"(submit|image)\" name=\"" + Regex.Escape(target) + "\"[^>]*>");
         if (!button.Success) { form["__EVENTTARGET"] = target; form["__EVENTARGUMENT"] = argument; }
@@ -97,7 +97,8 @@ public class Site
         HttpResponseMessage response = request.Result;
         Url = response.RequestMessage.RequestUri;
         Html = response.Content.ReadAsStringAsync().Result;
-        if (!response.IsSuccessStatusCode) throw new Exception(Url + ": " + (int)response.StatusCode + "\n" + Html);
+        if (!response.IsSuccessStatusCode)
+            throw new Exception(Url + ": " + (int)response.StatusCode + " " + Regex.Match(Html, "<h1>(.*?)</h1>\\s*<h2[^>]*>(.*?)</h2>", RegexOptions.Singleline).Value);
         return Html;
     }
 }
