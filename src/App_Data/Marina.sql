@@ -47,7 +47,9 @@ INSERT INTO [News] VALUES
   (2, 'Hurricane season ends', '2026-11-30', '17:00', ''),
   (3, '', '2026-10-15', '10:30', 'Dock C is closed for repairs this week.'),
   (4, '', '2026-10-01', '08:00', ''),
-  (5, 'Holiday boat parade', '2026-12-12', '18:00', 'Decorated boats parade around the harbor.');
+  (5, 'Holiday boat parade', '2026-12-12', '18:00', 'Decorated boats parade around the harbor.'),
+  (6, 'Dock party', '2026-12-20', '19:00', 'Music and food on Dock A.'),
+  (7, 'Fuel prices drop', '2027-01-04', '08:00', 'Lower prices at the fuel dock this month.');
 
 CREATE TABLE [Events] ([ID] INT PRIMARY KEY, [Title] NVARCHAR(200), [BeginDate] NVARCHAR(20), [EndDate] NVARCHAR(20), [Website] NVARCHAR(200), [Content] NVARCHAR(2000));
 INSERT INTO [Events] VALUES

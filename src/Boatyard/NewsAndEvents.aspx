@@ -14,7 +14,7 @@
 <asp:LinkButton ID="lbtnClear" runat="server" Text="Clear" OnClick="lbtnClear_Click" />
 <h2>News</h2>
 <asp:GridView ID="gvwNews" runat="server" DataSourceID="sdsNews" AutoGenerateColumns="false" ShowHeader="false"
-    AllowPaging="true" PageSize="2" PagerSettings-Visible="false" OnRowDataBound="gvwNews_RowDataBound">
+    AllowPaging="true" PageSize="3" PagerSettings-Visible="false" OnRowDataBound="gvwNews_RowDataBound">
     <Columns><asp:TemplateField><ItemTemplate>
         <asp:Panel ID="pnlNewsTitle" runat="server"><asp:Label ID="lblNewsTitle" runat="server" Text='<%# Eval("Title") %>' /></asp:Panel>
         <asp:Panel ID="pnlNewsDateTime" runat="server">
