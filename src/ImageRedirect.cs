@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Web.Configuration;
 
 // Sends the browser to the image of the row whose ID is in ?PhotoID=, in the page's table.
 public class ImageRedirect : System.Web.UI.Page
@@ -9,16 +8,11 @@ public class ImageRedirect : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        using (SqlConnection conn = new SqlConnection(WebConfigurationManager.ConnectionStrings["connOne"].ConnectionString))
-        {
-            SqlCommand cmd = new SqlCommand("SELECT [ImageUrl] FROM [" + Table + "] WHERE [ID] = @ID", conn);
-            cmd.Parameters.AddWithValue("@ID", Convert.ToInt32(Request.QueryString["PhotoID"]));
-            conn.Open();
-            string url = cmd.ExecuteScalar() as string;
-            if (url == null)
-                Response.StatusCode = 404;
-            else
-                Response.Redirect(url);
-        }
+        string url = GardeTro.Common.Database.Scalar("SELECT [ImageUrl] FROM [" + Table + "] WHERE [ID] = @ID",
+            new SqlParameter("@ID", Convert.ToInt32(Request.QueryString["PhotoID"]))) as string;
+        if (url == null)
+            Response.StatusCode = 404;
+        else
+            Response.Redirect(url);
     }
 }

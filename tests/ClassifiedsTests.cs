@@ -4,14 +4,8 @@ using Xunit;
 
 public class ClassifiedsTests
 {
+    const string Page = "belriRen.DEV/classified_listings_TEST.aspx";
     const string Grid = "gvwClassifiedList";
-
-    static Site Open()
-    {
-        Site site = new Site();
-        site.Open("belriRen.DEV/classified_listings_TEST.aspx");
-        return site;
-    }
 
     static string[] Titles(Site site) { return site.Column(Grid, "lblTitle").ToArray(); }
 
@@ -23,13 +17,13 @@ public class ClassifiedsTests
     [Fact]
     public void ShowsTheAreaBanner()
     {
-        Assert.Equal("../BannerImage.aspx?PhotoID=3", Site.Attribute(Open().Tag("ibtnServiceBanner"), "src"));
+        Assert.Equal("../BannerImage.aspx?PhotoID=3", Site.Attribute(new Site(Page).Tag("ibtnServiceBanner"), "src"));
     }
 
     [Fact]
     public void MakeAndSearchNarrowTheListAndShowAllWidensIt()
     {
-        Site site = Open();
+        Site site = new Site(Page);
         site.PostBack(site.LinkTarget("Bertram"));
         Assert.Equal(new[] { "Bertram 35 Convertible", "Bertram 54" }, Titles(site));
         Search(site, "1", "", "", "");
@@ -49,7 +43,7 @@ public class ClassifiedsTests
     [Fact]
     public void RowsShowTheirPhotosPhoneAndEmail()
     {
-        Site site = Open();
+        Site site = new Site(Page);
         List<string> rows = site.Rows(Grid);
         string[] photos = { "imgMainPhoto", "imgPhoto1", "imgPhoto2", "imgPhoto3" };
         Assert.Equal(new[] { "1", "2", "3", "4" }, photos.Select(p => Site.Attribute(Site.Tag(rows[0], p), "src").Split('=')[1]));
@@ -67,7 +61,7 @@ public class ClassifiedsTests
     [Fact]
     public void ViewingAClassifiedOpensItsDetail()
     {
-        Site site = Open();
+        Site site = new Site(Page);
         site.PostBack(site.LinkTarget("View").Replace("ctl01", "ctl03"));
         Assert.EndsWith("/classified_detail.aspx", site.Url.AbsolutePath);
         Assert.Contains("Bertram 35 Convertible", site.Html);
@@ -77,7 +71,7 @@ public class ClassifiedsTests
     [Fact]
     public void PagingButtonsMoveThroughThePages()
     {
-        Site site = Open();
+        Site site = new Site(Page);
         site.PostBack("btnClassifiedNext");
         Assert.Equal("Sea Ray SPX 190", Titles(site)[0]);
         site.PostBack("btnClassifiedLast");
@@ -91,8 +85,7 @@ public class ClassifiedsTests
     [Fact]
     public void AllClassifiedsPageListsThem()
     {
-        Site site = new Site();
-        site.Open("belriRen.DEV/classified_listings.aspx");
+        Site site = new Site("belriRen.DEV/classified_listings.aspx");
         Assert.Equal(8, site.Rows("gvwClassifieds").Count);
     }
 }

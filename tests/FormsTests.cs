@@ -5,13 +5,6 @@ using Xunit;
 
 public class FormsTests
 {
-    static Site Open(string path)
-    {
-        Site site = new Site();
-        site.Open(path);
-        return site;
-    }
-
     // Submits the form and returns the one mail that it left in the pickup folder.
     static string Submit(Site site, string button, Dictionary<string, string> fields)
     {
@@ -29,7 +22,7 @@ public class FormsTests
     [Fact]
     public void RequestFormMailsTheFilledTemplateAndReloads()
     {
-        Site site = Open("Boatyard/request_form.aspx");
+        Site site = new Site("Boatyard/request_form.aspx");
         string mail = Submit(site, "btnSubmit", new Dictionary<string, string> {
             ["txtBoatName"] = "Sea < Breeze & Co", ["rblTypeBoat"] = "Sail", ["rblHullType"] = "Wood", ["txtHullTypeOthers"] = "Carbon",
             ["txtArrivalDate"] = "2027-01-05", ["txtLengthOfStay"] = "10", ["txtHomePhone"] = "787", ["txtHomePhone2"] = "555", ["txtHomePhone3"] = "0100" });
@@ -49,7 +42,7 @@ public class FormsTests
     [Fact]
     public void RequestFormClearEmptiesEveryField()
     {
-        Site site = Open("Boatyard/request_form.aspx");
+        Site site = new Site("Boatyard/request_form.aspx");
         site.PostBack("btnClear", "", new Dictionary<string, string> {
             ["txtBoatName"] = "Breeze", ["rblTypeBoat"] = "Sail", ["rblHullType"] = "Wood", ["txtMobilePhone3"] = "1234", ["txtMailingAddress"] = "PO Box 1" });
         Assert.DoesNotContain(" value=\"Breeze\"", site.Html);
@@ -62,7 +55,7 @@ public class FormsTests
     [Fact]
     public void FaqFormMailsTheFilledTemplateAndClears()
     {
-        Site site = Open("App_Web_zlxkv1my/faq.aspx");
+        Site site = new Site("App_Web_zlxkv1my/faq.aspx");
         Dictionary<string, string> fields = new Dictionary<string, string> {
             ["txtOwnersName"] = "Ana & Luis", ["txtemail"] = "ana@mail.example", ["txtHomePhone"] = "787",
             ["txtHomePhone2"] = "555", ["txtHomePhone3"] = "0199", ["txtQuestion"] = "Is a slip < 40 ft free?" };
@@ -82,7 +75,7 @@ public class FormsTests
     [Fact]
     public void FaqFormChecksItsFieldsInTheBrowser()
     {
-        Site site = Open("App_Web_zlxkv1my/faq.aspx");
+        Site site = new Site("App_Web_zlxkv1my/faq.aspx");
         foreach (string field in new[] { "txtOwnersName", "txtemail", "txtHomePhone", "txtHomePhone2", "txtHomePhone3", "txtQuestion" })
             Assert.Matches("\\.controltovalidate = \"" + field + "\"", site.Html);
         Assert.Contains("vregEmail.evaluationfunction = \"RegularExpressionValidatorEvaluateIsValid\"", site.Html);

@@ -3,17 +3,12 @@ using Xunit;
 
 public class NewsAndEventsTests
 {
-    static Site Open()
-    {
-        Site site = new Site();
-        site.Open("Boatyard/NewsAndEvents.aspx");
-        return site;
-    }
+    const string Page = "Boatyard/NewsAndEvents.aspx";
 
     [Fact]
     public void ChoosingANewsItemShowsItAndClearShowsAll()
     {
-        Site site = Open();
+        Site site = new Site(Page);
         site.PostBack(site.LinkTarget("Hurricane season ends"));
         Assert.Equal(new[] { "Hurricane season ends" }, site.Column("gvwNews", "lblNewsTitle"));
         site.PostBack("lbtnClear");
@@ -23,7 +18,7 @@ public class NewsAndEventsTests
     [Fact]
     public void EventsShowTheirWebAddressAsALinkAndHideEmptySections()
     {
-        Site site = Open();
+        Site site = new Site(Page);
         List<string> rows = site.Rows("gvwEvents");
         Assert.Equal("http://billfish.example", Site.Attribute(Site.Tag(rows[0], "hlnkEventWebsite"), "href"));
         Assert.Equal("http://boatshow.example", Site.Attribute(Site.Tag(rows[1], "hlnkEventWebsite"), "href"));
@@ -39,7 +34,7 @@ public class NewsAndEventsTests
     [Fact]
     public void NewsHideEmptySectionsAndTheDateWhenBothAreEmpty()
     {
-        Site site = Open();
+        Site site = new Site(Page);
         List<string> rows = site.Rows("gvwNews");
         Assert.Null(Site.Tag(rows[1], "pnlNewsContent"));
         Assert.Equal("17:00", Site.Text(rows[1], "lblNewsTime"));
@@ -55,7 +50,7 @@ public class NewsAndEventsTests
     [InlineData("gvwEvents", "btnEvents", "lblEventBeginDate")]
     public void PagingButtonsMoveThroughThePages(string grid, string buttons, string column)
     {
-        Site site = Open();
+        Site site = new Site(Page);
         string first = site.Column(grid, column)[0];
         site.PostBack(buttons + "Next");
         string second = site.Column(grid, column)[0];

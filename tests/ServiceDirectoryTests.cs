@@ -4,14 +4,8 @@ using Xunit;
 
 public class ServiceDirectoryTests
 {
+    const string Page = "belriRen.DEV/service_directory.aspx";
     const string Grid = "gvwServiceListByCategory";
-
-    static Site Open()
-    {
-        Site site = new Site();
-        site.Open("belriRen.DEV/service_directory.aspx");
-        return site;
-    }
 
     static void Choose(Site site, string category)
     {
@@ -21,7 +15,7 @@ public class ServiceDirectoryTests
     [Fact]
     public void ChoosingACategoryListsItsServicesAndClearShowsAll()
     {
-        Site site = Open();
+        Site site = new Site(Page);
         Assert.Equal("All Services", site.Text("lblSelectedCategory"));
         Choose(site, "2");
         Assert.Equal("Boat Repair", site.Text("lblSelectedCategory"));
@@ -34,7 +28,7 @@ public class ServiceDirectoryTests
     [Fact]
     public void RowsShowOnlyTheirFilledSections()
     {
-        Site site = Open();
+        Site site = new Site(Page);
         List<string> rows = site.Rows(Grid);
         // A full row: formatted phones, an http link kept as it is, a mailto link, its banner.
         Assert.Equal("787-555-1234", Site.Text(rows[0], "lblTelephone1"));
@@ -59,15 +53,14 @@ public class ServiceDirectoryTests
     [Fact]
     public void BannerImageLeadsToTheBannersPicture()
     {
-        Site site = new Site();
-        site.Open("BannerImage.aspx?PhotoID=1");
+        Site site = new Site("BannerImage.aspx?PhotoID=1");
         Assert.EndsWith("/images/banner_navtech.gif", site.Url.AbsolutePath);
     }
 
     [Fact]
     public void PagingButtonsMoveThroughThePages()
     {
-        Site site = Open();
+        Site site = new Site(Page);
         site.PostBack("btnServiceListNext");
         Assert.Equal("Keel and Hull Works", site.Column(Grid, "lblCompanyName")[0]);
         site.PostBack("btnServiceListLast");

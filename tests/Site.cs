@@ -13,7 +13,11 @@ public class Site
     readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
 
     // A browser's User-Agent, so that the site renders for it as for one (client-side validation included).
-    public Site() { http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) Chrome/120.0 Safari/537.36"); }
+    public Site(string path)
+    {
+        http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) Chrome/120.0 Safari/537.36");
+        Open(path);
+    }
     public Uri Url { get; private set; }
     public string Html { get; private set; }
 

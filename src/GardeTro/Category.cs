@@ -1,4 +1,3 @@
-using System.Configuration;
 using System.Data.SqlClient;
 using GardeTro.Common;
 
@@ -12,19 +11,13 @@ namespace GardeTro.Services
         // Reads the category's description in the given language.
         public Response Read(int id, int languageId)
         {
-            using (SqlConnection conn = new SqlConnection(ConfigurationManager.ConnectionStrings["connOne"].ConnectionString))
-            {
-                SqlCommand cmd = new SqlCommand("SELECT [Description] FROM Categories WHERE [ID] = @ID AND [IDLanguage] = @IDLanguage", conn);
-                cmd.Parameters.AddWithValue("@ID", id);
-                cmd.Parameters.AddWithValue("@IDLanguage", languageId);
-                conn.Open();
-                object description = cmd.ExecuteScalar();
-                if (description == null)
-                    return Response.NotFound;
-                Id = id;
-                Description = (string)description;
-                return Response.Success;
-            }
+            object description = Database.Scalar("SELECT [Description] FROM Categories WHERE [ID] = @ID AND [IDLanguage] = @IDLanguage",
+                new SqlParameter("@ID", id), new SqlParameter("@IDLanguage", languageId));
+            if (description == null)
+                return Response.NotFound;
+            Id = id;
+            Description = (string)description;
+            return Response.Success;
         }
     }
 }
