@@ -5,7 +5,6 @@ namespace GardeTro.Services
 {
     public class Category
     {
-        public int Id { get; private set; }
         public string Description { get; private set; }
 
         // Reads the category's description in the given language.
@@ -15,7 +14,6 @@ namespace GardeTro.Services
                 new SqlParameter("@ID", id), new SqlParameter("@IDLanguage", languageId));
             if (description == null)
                 return Response.NotFound;
-            Id = id;
             Description = (string)description;
             return Response.Success;
         }

@@ -18,12 +18,12 @@ namespace Subgurim.Controles
 
     public class GMapType
     {
-        public enum GTypes { Normal, Satellite, Hybrid }
+        public enum GTypes { Normal }
     }
 
     public class GControlPosition
     {
-        public enum position { top_left, top_right, bottom_left, bottom_right }
+        public enum position { top_left, top_right, bottom_right }
         public position anchor;
         public GControlPosition(position anchor) { this.anchor = anchor; }
     }

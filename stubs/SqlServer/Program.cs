@@ -49,7 +49,6 @@ class Program
                     else if (type == 0x10) LoginAck(w);
                     else if (type == 0x01) Execute(w, Encoding.Unicode.GetString(message, AllHeadersLength(message), message.Length - AllHeadersLength(message)), null);
                     else if (type == 0x03) Rpc(w, message);
-                    else if (type == 0x06) w.Done(0x20, 0);
                     Send(stream, 0x04, w.ToArray());
                 }
             }
@@ -198,18 +197,15 @@ class Program
             byte type = Byte();
             switch (type)
             {
-                case 0x26: // INTN
+                case 0x26: // INTN: int or bigint
                     Byte();
                     int size = Byte();
                     pos += size;
-                    if (size == 0) return null;
-                    return size == 8 ? BitConverter.ToInt64(data, pos - 8) : size == 4 ? BitConverter.ToInt32(data, pos - 4) : size == 2 ? BitConverter.ToInt16(data, pos - 2) : (long)data[pos - 1];
+                    return size == 0 ? null : size == 8 ? BitConverter.ToInt64(data, pos - 8) : (object)BitConverter.ToInt32(data, pos - 4);
                 case 0xE7: // NVARCHAR
-                case 0x63: // NTEXT
-                    if (type == 0x63) Skip(4); else UShort();
-                    Skip(5);
-                    int length = type == 0x63 ? BitConverter.ToInt32(data, (pos += 4) - 4) : UShort();
-                    return length == 0xFFFF || length == -1 ? null : Text(length / 2);
+                    Skip(2 + 5);
+                    int length = UShort();
+                    return length == 0xFFFF ? null : Text(length / 2);
                 default:
                     throw new NotSupportedException("parameter type 0x" + type.ToString("X2"));
             }
