@@ -236,17 +236,17 @@ class Program
             Byte(0); Byte(0); Bytes(BitConverter.GetBytes(1));
         }
 
-        // Column types come from the values: integers as bigint, reals as float, the rest as nvarchar.
+        // Column types come from each column's first value: integers as bigint, reals as float, the rest as nvarchar.
         public void Table(string[] names, List<object[]> rows)
         {
-            char[] kinds = names.Select((n, i) => rows.Select(r => r[i]).FirstOrDefault(v => v != DBNull.Value) is long ? 'i'
-                : rows.Select(r => r[i]).FirstOrDefault(v => v != DBNull.Value) is double ? 'f' : 's').ToArray();
+            Type[] types = names.Select((n, i) => rows.Select(r => r[i]).FirstOrDefault(v => v != DBNull.Value)?.GetType()).ToArray();
             Byte(0x81); UShort(names.Length);
             for (int i = 0; i < names.Length; i++)
             {
-                Bytes(new byte[] { 0, 0, 0, 0, 1, 0 });
-                if (kinds[i] == 's') { Byte(0xE7); UShort(8000); Bytes(Collation); }
-                else { Byte(kinds[i] == 'i' ? (byte)0x26 : (byte)0x6D); Byte(8); }
+                Bytes(new byte[] { 0, 0, 0, 0, 1, 0 }); // user type; flags: nullable
+                if (types[i] == typeof(long)) { Byte(0x26); Byte(8); }        // INTN, as bigint
+                else if (types[i] == typeof(double)) { Byte(0x6D); Byte(8); } // FLTN, as float
+                else { Byte(0xE7); UShort(8000); Bytes(Collation); }         // NVARCHAR
                 BText(names[i]);
             }
             foreach (object[] row in rows)
@@ -255,7 +255,11 @@ class Program
                 for (int i = 0; i < names.Length; i++)
                 {
                     object v = row[i];
-                    if (kinds[i] != 's') { if (v == DBNull.Value) Byte(0); else { Byte(8); Bytes(kinds[i] == 'i' ? BitConverter.GetBytes((long)v) : BitConverter.GetBytes((double)v)); } }
+                    if (types[i] == typeof(long) || types[i] == typeof(double))
+                    {
+                        if (v == DBNull.Value) Byte(0);
+                        else { Byte(8); Bytes(v is long l ? BitConverter.GetBytes(l) : BitConverter.GetBytes((double)v)); }
+                    }
                     else if (v == DBNull.Value) UShort(0xFFFF);
                     else { byte[] text = Encoding.Unicode.GetBytes(Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)); UShort(text.Length); Bytes(text); }
                 }
