@@ -18,6 +18,7 @@ public class Site
         http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) Chrome/120.0 Safari/537.36");
         Open(path);
     }
+
     public Uri Url { get; private set; }
     public string Html { get; private set; }
 

@@ -3,7 +3,6 @@
 // calls, and renders the map it was given as plain HTML instead of a Google map.
 using System.Collections.Generic;
 using System.Globalization;
-using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 

@@ -47,7 +47,7 @@ class Program
                     TokenWriter w = new TokenWriter();
                     if (type == 0x12) PreLogin(w);
                     else if (type == 0x10) LoginAck(w);
-                    else if (type == 0x01) Execute(w, Encoding.Unicode.GetString(message, AllHeadersLength(message), message.Length - AllHeadersLength(message)), null);
+                    else if (type == 0x01) Batch(w, message);
                     else if (type == 0x03) Rpc(w, message);
                     Send(stream, 0x04, w.ToArray());
                 }
@@ -84,14 +84,14 @@ class Program
     {
         const int size = 4096 - 8;
         byte packetId = 1;
-        for (int offset = 0; offset < data.Length || offset == 0; offset += size)
+        for (int offset = 0; ; offset += size)
         {
             int length = Math.Min(size, data.Length - offset);
             bool last = offset + size >= data.Length;
             byte[] header = { type, (byte)(last ? 1 : 0), (byte)((length + 8) >> 8), (byte)(length + 8), 0, 0, packetId++, 0 };
             stream.Write(header, 0, 8);
             stream.Write(data, offset, length);
-            if (last) break;
+            if (last) return;
         }
     }
 
@@ -123,6 +123,13 @@ class Program
     static int AllHeadersLength(byte[] message)
     {
         return BitConverter.ToInt32(message, 0);
+    }
+
+    // A SQL batch: the statement text after the headers.
+    static void Batch(TokenWriter w, byte[] message)
+    {
+        int headers = AllHeadersLength(message);
+        Execute(w, Encoding.Unicode.GetString(message, headers, message.Length - headers), null);
     }
 
     // An RPC request for sp_executesql: the statement, the parameter declarations, then the parameters.
