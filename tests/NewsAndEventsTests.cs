@@ -26,7 +26,7 @@ public class NewsAndEventsTests
         site.PostBack("btnEventsNext");
         rows = site.Rows("gvwEvents");
         Assert.Null(Site.Tag(rows[0], "pnlEventWebsite"));
-        Assert.Null(Site.Tag(rows[0], "pnlEventDate"));
+        Assert.Equal("2027-03-01", Site.Text(rows[0], "pnlEventDate"));
         Assert.Null(Site.Tag(rows[1], "pnlEventTitle"));
         Assert.Equal("2027-04-01", Site.Text(rows[1], "lblEventBeginDate"));
     }

@@ -61,7 +61,7 @@ public class faq : System.Web.UI.Page
         }
         catch (Exception)
         {
-            return strMailBody;
+            throw;
         }
         finally
         {

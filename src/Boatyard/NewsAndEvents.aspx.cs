@@ -66,7 +66,7 @@ public partial class NewsAndEvents : System.Web.UI.Page
                edPanel.Visible = true; 
            }
 
-           if (etDate.Text == null || etDate.Text.Trim() == string.Empty || etDate.Text == "")
+           if (!edPanel.Visible && (etDate.Text == null || etDate.Text.Trim() == string.Empty || etDate.Text == ""))
            {
                edPanel.Visible = false;
            }
@@ -199,7 +199,7 @@ public partial class NewsAndEvents : System.Web.UI.Page
     }
     protected void btnNewsNext_Click(object sender, EventArgs e)
     {
-        if (gvwNews.PageIndex != gvwNews.PageCount + 1)
+        if (gvwNews.PageIndex != gvwNews.PageCount - 1)
         {
             gvwNews.PageIndex = gvwNews.PageIndex + 1;
             gvwNews.DataBind();
@@ -215,7 +215,8 @@ public partial class NewsAndEvents : System.Web.UI.Page
     }
     protected void btnNewsLast_Click(object sender, EventArgs e)
     {
-        gvwNews.PageIndex = gvwNews.PageCount + 1;
+        gvwNews.PageIndex = gvwNews.PageCount - 1;
+        gvwNews.DataBind();
     }
     protected void btnEventsFirst_Click(object sender, EventArgs e)
     {
@@ -224,7 +225,7 @@ public partial class NewsAndEvents : System.Web.UI.Page
     }
     protected void btnEventsNext_Click(object sender, EventArgs e)
     {
-        if (gvwEvents.PageIndex != gvwEvents.PageCount + 1)
+        if (gvwEvents.PageIndex != gvwEvents.PageCount - 1)
         {
             gvwEvents.PageIndex = gvwEvents.PageIndex + 1;
             gvwEvents.DataBind();
@@ -240,7 +241,8 @@ public partial class NewsAndEvents : System.Web.UI.Page
     }
     protected void btnEventsLast_Click(object sender, EventArgs e)
     {
-        gvwEvents.PageIndex = gvwEvents.PageCount + 1;
+        gvwEvents.PageIndex = gvwEvents.PageCount - 1;
+        gvwEvents.DataBind();
     }
     protected void btnNewsListFirst_Click(object sender, EventArgs e)
     {
@@ -249,7 +251,7 @@ public partial class NewsAndEvents : System.Web.UI.Page
     }
     protected void btnNewsListNext_Click(object sender, EventArgs e)
     {
-        if (gvwNewsList.PageIndex != gvwNewsList.PageCount + 1)
+        if (gvwNewsList.PageIndex != gvwNewsList.PageCount - 1)
         {
             gvwNewsList.PageIndex = gvwNewsList.PageIndex + 1;
             gvwNewsList.DataBind();
@@ -265,6 +267,7 @@ public partial class NewsAndEvents : System.Web.UI.Page
     }
     protected void btnNewsListLast_Click(object sender, EventArgs e)
     {
-        gvwNewsList.PageIndex = gvwNewsList.PageCount + 1;
+        gvwNewsList.PageIndex = gvwNewsList.PageCount - 1;
+        gvwNewsList.DataBind();
     }
 }

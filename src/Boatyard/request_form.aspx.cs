@@ -87,7 +87,7 @@ public partial class request_form : System.Web.UI.Page
         }
         catch(Exception)
         {
-            return strBody;
+            throw;
         }
         finally
         {

@@ -260,7 +260,7 @@ public partial class classified_listings_TEST : System.Web.UI.Page
     }
     protected void btnClassifiedNext_Click(object sender, EventArgs e)
     {
-        if (gvwClassifiedList.PageIndex != (gvwClassifiedList.PageCount + 1))
+        if (gvwClassifiedList.PageIndex != (gvwClassifiedList.PageCount - 1))
         {
             gvwClassifiedList.PageIndex += 1;
             gvwClassifiedList.DataBind();
@@ -276,6 +276,7 @@ public partial class classified_listings_TEST : System.Web.UI.Page
     }
     protected void btnClassifiedLast_Click(object sender, EventArgs e)
     {
-        gvwClassifiedList.PageIndex = gvwClassifiedList.PageCount + 1;
+        gvwClassifiedList.PageIndex = gvwClassifiedList.PageCount - 1;
+        gvwClassifiedList.DataBind();
     }
 }

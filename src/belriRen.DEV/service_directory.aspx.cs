@@ -212,7 +212,7 @@ public partial class service_directory : System.Web.UI.Page
     }
     protected void btnServiceListNext_Click(object sender, EventArgs e)
     {
-        if (gvwServiceListByCategory.PageIndex != (gvwServiceListByCategory.PageCount + 1))
+        if (gvwServiceListByCategory.PageIndex != (gvwServiceListByCategory.PageCount - 1))
         {
             gvwServiceListByCategory.PageIndex += 1;
             gvwServiceListByCategory.DataBind();
@@ -228,6 +228,7 @@ public partial class service_directory : System.Web.UI.Page
     }
     protected void btnServiceListLast_Click(object sender, EventArgs e)
     {
-        gvwServiceListByCategory.PageIndex = gvwServiceListByCategory.PageCount + 1;
+        gvwServiceListByCategory.PageIndex = gvwServiceListByCategory.PageCount - 1;
+        gvwServiceListByCategory.DataBind();
     }
 }
