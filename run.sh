@@ -14,5 +14,5 @@ trap 'exit 130' INT TERM
 dotnet stubs/SqlServer/bin/Debug/net8.0/SqlServer.dll $script &
 MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:127.0.0.1:9000 &
 nginx -p "$work" -c "$PWD/host/nginx.conf" &
-echo "The site is at http://127.0.0.1:8080/belriRen.DEV/Default.aspx; mail goes to /tmp/marina-mail."
+echo "The site is at http://127.0.0.1:8080/Default.aspx; mail goes to /tmp/marina-mail."
 wait -n

@@ -5,18 +5,18 @@ public class AttractionsAndLocationTests
     [Fact]
     public void ClickingAThumbnailFeaturesItsPicture()
     {
-        Site site = new Site("belriRen.DEV/attractions.aspx");
+        Site site = new Site("attractions.aspx");
         site.PostBack("ibtnYunque");
-        Assert.Equal("../images/ElYunque.jpg", Site.Attribute(site.Tag("imgFeature"), "src"));
+        Assert.Equal("images/ElYunque.jpg", Site.Attribute(site.Tag("imgFeature"), "src"));
         site.PostBack("ibtnSpa");
-        Assert.Equal("../images/Spa.jpg", Site.Attribute(site.Tag("imgFeature"), "src"));
+        Assert.Equal("images/Spa.jpg", Site.Attribute(site.Tag("imgFeature"), "src"));
         site.Open("images/Spa.jpg");
     }
 
     [Fact]
     public void LocationShowsTheMapThatPageLoadSetsUp()
     {
-        Site site = new Site("belriRen.DEV/location.aspx");
+        Site site = new Site("location.aspx");
         string map = site.Text("GMap1");
         Assert.Contains("Center: 18.3102033447242, -65.1763916015625", map);
         Assert.Contains("Zoom: 9", map);

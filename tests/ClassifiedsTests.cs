@@ -4,7 +4,7 @@ using Xunit;
 
 public class ClassifiedsTests
 {
-    const string Page = "belriRen.DEV/classified_listings_TEST.aspx";
+    const string Page = "classified_listings_TEST.aspx";
     const string Grid = "gvwClassifiedList";
 
     static string[] Titles(Site site) { return site.Column(Grid, "lblTitle").ToArray(); }
@@ -17,7 +17,7 @@ public class ClassifiedsTests
     [Fact]
     public void ShowsTheAreaBanner()
     {
-        Assert.Equal("../BannerImage.aspx?PhotoID=3", Site.Attribute(new Site(Page).Tag("ibtnServiceBanner"), "src"));
+        Assert.Equal("BannerImage.aspx?PhotoID=3", Site.Attribute(new Site(Page).Tag("ibtnServiceBanner"), "src"));
     }
 
     [Fact]
@@ -54,7 +54,7 @@ public class ClassifiedsTests
         Assert.Null(Site.Tag(rows[1], "lblTelephonePhone"));
         Assert.Equal("mailto:owner1@mail.example", Site.Attribute(Site.Tag(rows[0], "lblEmail"), "href"));
         Assert.Null(Site.Tag(rows[1], "lblEmail"));
-        site.Open("belriRen.DEV/" + Site.Attribute(Site.Tag(rows[1], "imgMainPhoto"), "src"));
+        site.Open(Site.Attribute(Site.Tag(rows[1], "imgMainPhoto"), "src"));
         Assert.EndsWith("/images/photo5.jpg", site.Url.AbsolutePath);
     }
 
@@ -85,7 +85,7 @@ public class ClassifiedsTests
     [Fact]
     public void AllClassifiedsPageListsThem()
     {
-        Site site = new Site("belriRen.DEV/classified_listings.aspx");
+        Site site = new Site("classified_listings.aspx");
         Assert.Equal(8, site.Rows("gvwClassifieds").Count);
     }
 }

@@ -7,25 +7,25 @@ public class ContentPagesTests
     [Fact]
     public void HomeLinksToEveryPageAndEachOpensWithItsHeading()
     {
-        Site site = new Site("belriRen.DEV/Default.aspx");
+        Site site = new Site("Default.aspx");
         Assert.Contains("<h1>Harbor Point Marina</h1>", site.Html);
         string[] links = Regex.Matches(site.Html, "href=\"([^\"]*)\">([^<]*)<").Select(m => m.Groups[1].Value + " " + m.Groups[2].Value).ToArray();
         Assert.Equal(18, links.Length);
         foreach (string link in links)
         {
             string[] parts = link.Split(' ', 2);
-            Assert.Contains("<h1>" + parts[1] + "</h1>", new Site("belriRen.DEV/" + parts[0]).Html);
+            Assert.Contains("<h1>" + parts[1] + "</h1>", new Site(parts[0]).Html);
         }
     }
 
     [Theory]
-    [InlineData("App_Web_zlxkv1my/mega_yachts.aspx")]
-    [InlineData("App_Web_zlxkv1my/pdreyhurrican_season.aspx")]
+    [InlineData("mega_yachts.aspx")]
+    [InlineData("hurricane_season.aspx")]
     public void YachtPagesLeadToTheRequestFormAndTheHurricaneProgram(string path)
     {
         Site site = new Site(path);
-        Assert.Contains("&quot;../Boatyard/request_form.aspx&quot;", site.Tag("lnkRequestForm"));
-        Assert.Contains("&quot;pdreyhurrican_season.aspx&quot;", site.Tag("lnkHurricaneProgram"));
-        site.Open("App_Web_zlxkv1my/" + Site.Attribute(site.Tag("imgAboutUs"), "src"));
+        Assert.Contains("&quot;Boatyard/request_form.aspx&quot;", site.Tag("lnkRequestForm"));
+        Assert.Contains("&quot;hurricane_season.aspx&quot;", site.Tag("lnkHurricaneProgram"));
+        site.Open(Site.Attribute(site.Tag("imgAboutUs"), "src"));
     }
 }

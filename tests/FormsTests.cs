@@ -55,7 +55,7 @@ public class FormsTests
     [Fact]
     public void FaqFormMailsTheFilledTemplateAndClears()
     {
-        Site site = new Site("App_Web_zlxkv1my/faq.aspx");
+        Site site = new Site("faq.aspx");
         Dictionary<string, string> fields = new Dictionary<string, string> {
             ["txtOwnersName"] = "Ana & Luis", ["txtemail"] = "ana@mail.example", ["txtHomePhone"] = "787",
             ["txtHomePhone2"] = "555", ["txtHomePhone3"] = "0199", ["txtQuestion"] = "Is a slip < 40 ft free?" };
@@ -75,7 +75,7 @@ public class FormsTests
     [Fact]
     public void FaqFormChecksItsFieldsInTheBrowser()
     {
-        Site site = new Site("App_Web_zlxkv1my/faq.aspx");
+        Site site = new Site("faq.aspx");
         foreach (string field in new[] { "txtOwnersName", "txtemail", "txtHomePhone", "txtHomePhone2", "txtHomePhone3", "txtQuestion" })
             Assert.Matches("\\.controltovalidate = \"" + field + "\"", site.Html);
         Assert.Contains("vregEmail.evaluationfunction = \"RegularExpressionValidatorEvaluateIsValid\"", site.Html);

@@ -4,7 +4,7 @@ using Xunit;
 
 public class ServiceDirectoryTests
 {
-    const string Page = "belriRen.DEV/service_directory.aspx";
+    const string Page = "service_directory.aspx";
     const string Grid = "gvwServiceListByCategory";
 
     static void Choose(Site site, string category)
@@ -35,7 +35,7 @@ public class ServiceDirectoryTests
         Assert.Equal("787-555-9876", Site.Text(rows[0], "lblTelephone2"));
         Assert.Equal("http://navtech.example", Site.Attribute(Site.Tag(rows[0], "lblUrl"), "href"));
         Assert.Equal("mailto:sales@navtech.example", Site.Attribute(Site.Tag(rows[0], "lblEmail"), "href"));
-        Assert.Equal("../BannerImage.aspx?PhotoID=1", Site.Attribute(Site.Tag(rows[0], "imgBannerList"), "src"));
+        Assert.Equal("BannerImage.aspx?PhotoID=1", Site.Attribute(Site.Tag(rows[0], "imgBannerList"), "src"));
         Assert.NotNull(Site.Tag(rows[0], "pnlAddress"));
         // A short phone, no email, no address, a web address without http://, no banner.
         Assert.Null(Site.Tag(rows[1], "pnlTels"));

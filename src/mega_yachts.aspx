@@ -4,6 +4,6 @@
 <asp:Image ID="imgAboutUs" runat="server" ImageUrl="~/images/mega_yachts.jpg" AlternateText="Mega Yachts" />
 <p>Slips and services for yachts up to 150 feet.</p>
 <asp:LinkButton ID="lnkRequestForm" runat="server" PostBackUrl="~/Boatyard/request_form.aspx">Request information</asp:LinkButton>
-<asp:LinkButton ID="lnkHurricaneProgram" runat="server" PostBackUrl="~/App_Web_zlxkv1my/pdreyhurrican_season.aspx">Hurricane season program</asp:LinkButton>
+<asp:LinkButton ID="lnkHurricaneProgram" runat="server" PostBackUrl="~/hurricane_season.aspx">Hurricane season program</asp:LinkButton>
 <asp:ImageButton ID="imgLogoGardeTro" runat="server" ImageUrl="~/images/GardeTro.gif" AlternateText="GardeTro" />
 </form></body></html>

@@ -12,14 +12,14 @@
 <li><a href="service_directory.aspx">Service Directory</a></li>
 <li><a href="classified_listings_TEST.aspx">Classifieds</a></li>
 <li><a href="classified_listings.aspx">All Classifieds</a></li>
-<li><a href="../Contact.aspx">Contact Us</a></li>
-<li><a href="../Boatyard/index.aspx">Boatyard</a></li>
-<li><a href="../Boatyard/events.aspx">Boatyard Events</a></li>
-<li><a href="../Boatyard/slips.aspx">Slips</a></li>
-<li><a href="../Boatyard/NewsAndEvents.aspx">News and Events</a></li>
-<li><a href="../Boatyard/request_form.aspx">Request Form</a></li>
-<li><a href="../App_Web_zlxkv1my/faq.aspx">F.A.Q.</a></li>
-<li><a href="../App_Web_zlxkv1my/mega_yachts.aspx">Mega Yachts</a></li>
-<li><a href="../App_Web_zlxkv1my/pdreyhurrican_season.aspx">Hurricane Season</a></li>
+<li><a href="Contact.aspx">Contact Us</a></li>
+<li><a href="Boatyard/index.aspx">Boatyard</a></li>
+<li><a href="Boatyard/events.aspx">Boatyard Events</a></li>
+<li><a href="Boatyard/slips.aspx">Slips</a></li>
+<li><a href="Boatyard/NewsAndEvents.aspx">News and Events</a></li>
+<li><a href="Boatyard/request_form.aspx">Request Form</a></li>
+<li><a href="faq.aspx">F.A.Q.</a></li>
+<li><a href="mega_yachts.aspx">Mega Yachts</a></li>
+<li><a href="hurricane_season.aspx">Hurricane Season</a></li>
 </ul>
 </body></html>
