@@ -15,8 +15,7 @@ public partial class classified_listings_TEST : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         GardeTro.Banners.Banner oBanner = new GardeTro.Banners.Banner();
-        Response response = default(Response);
-        response = oBanner.ReadAreaBanner(2, 1);
+        Response response = oBanner.ReadAreaBanner(2, 1);
         //the 2 indicates Area and the 1 indicates the index of the Banner Area having a control based reference.
         if (response == GardeTro.Common.Response.Success)
         {
@@ -93,8 +92,7 @@ public partial class classified_listings_TEST : System.Web.UI.Page
 
             Label lblClassifiedID = (Label)e.Row.FindControl("lblClassifiedID");
             // Presenting multiple photos for listing.
-            DataTable auxPhotoList = new DataTable();
-            auxPhotoList = GetPhotosbyClassified(Convert.ToInt32(lblClassifiedID.Text));
+            DataTable auxPhotoList = GetPhotosbyClassified(Convert.ToInt32(lblClassifiedID.Text));
 
             if (auxPhotoList.Rows.Count == 4)
             {
@@ -214,8 +212,8 @@ public partial class classified_listings_TEST : System.Web.UI.Page
             }
             else
             {
-                lblEmail.Text = (lblEmail.Text).Trim();
-                lblEmail.NavigateUrl = "mailto:" + (lblEmail.Text).Trim();
+                lblEmail.Text = lblEmail.Text.Trim();
+                lblEmail.NavigateUrl = "mailto:" + lblEmail.Text.Trim();
             }
         }
 
@@ -239,7 +237,7 @@ public partial class classified_listings_TEST : System.Web.UI.Page
 
             SqlCommand cmd = new SqlCommand(cmdString, conn);
             cmd.CommandType = CommandType.Text;
-            cmd.Parameters.Add(new SqlParameter("@PropertyId", System.Data.SqlDbType.Int));
+            cmd.Parameters.Add(new SqlParameter("@PropertyId", SqlDbType.Int));
             cmd.Parameters["@PropertyId"].Value = classifiedId;
 
             conn.Open();

@@ -135,15 +135,15 @@ public partial class service_directory : System.Web.UI.Page
             }
             else if (!lblUrl.Text.StartsWith("http://") && !lblUrl.Text.StartsWith("https://"))
             {
-                lblUrl.Text = "http://" + (lblUrl.Text).Trim();
-                lblUrl.NavigateUrl = (lblUrl.Text).Trim();
+                lblUrl.Text = "http://" + lblUrl.Text.Trim();
+                lblUrl.NavigateUrl = lblUrl.Text.Trim();
                 lblUrl.Target = "_blank";
                 pnlUrl.Visible = true;
             }
             else
             {
-                lblUrl.Text = (lblUrl.Text).Trim();
-                lblUrl.NavigateUrl = (lblUrl.Text).Trim();
+                lblUrl.Text = lblUrl.Text.Trim();
+                lblUrl.NavigateUrl = lblUrl.Text.Trim();
                 lblUrl.Target = "_blank";
                 pnlUrl.Visible = true;
             }
@@ -158,8 +158,8 @@ public partial class service_directory : System.Web.UI.Page
             }
             else
             {
-                lblEmail.Text = (lblEmail.Text).Trim();
-                lblEmail.NavigateUrl = "mailto:" + (lblEmail.Text).Trim();
+                lblEmail.Text = lblEmail.Text.Trim();
+                lblEmail.NavigateUrl = "mailto:" + lblEmail.Text.Trim();
                 pnlEmail.Visible = true;
             }
 
@@ -185,9 +185,7 @@ public partial class service_directory : System.Web.UI.Page
                 Session["Category"] = Convert.ToInt32(ddlServiceCategories.SelectedValue);
 
                 GardeTro.Services.Category oCat = new GardeTro.Services.Category();
-                Response response = default(Response);
-
-                response = oCat.Read(Convert.ToInt32(ddlServiceCategories.SelectedValue), 1);
+                Response response = oCat.Read(Convert.ToInt32(ddlServiceCategories.SelectedValue), 1);
 
                 if (response == GardeTro.Common.Response.Success)
                 {

@@ -37,16 +37,16 @@ public partial class NewsAndEvents : System.Web.UI.Page
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {            
-           HyperLink ecHyperLink = ((HyperLink)(e.Row.FindControl("hlnkEventWebsite")));
-           Label etTitle = ((Label)(e.Row.FindControl("lblEventTitle")));
-           Label btDate = ((Label)(e.Row.FindControl("lblEventBeginDate")));
-           Label etDate = ((Label)(e.Row.FindControl("lblEventEndDate")));
-           Label ecContent = ((Label)(e.Row.FindControl("lblEventContent")));
+           HyperLink ecHyperLink = (HyperLink)e.Row.FindControl("hlnkEventWebsite");
+           Label etTitle = (Label)e.Row.FindControl("lblEventTitle");
+           Label btDate = (Label)e.Row.FindControl("lblEventBeginDate");
+           Label etDate = (Label)e.Row.FindControl("lblEventEndDate");
+           Label ecContent = (Label)e.Row.FindControl("lblEventContent");
 
-           Panel etPanel = ((Panel)(e.Row.FindControl("pnlEventTitle")));
-           Panel edPanel = ((Panel)(e.Row.FindControl("pnlEventDate")));
-           Panel ewPanel = ((Panel)(e.Row.FindControl("pnlEventWebsite")));
-           Panel ecPanel = ((Panel)(e.Row.FindControl("pnlEventContent")));
+           Panel etPanel = (Panel)e.Row.FindControl("pnlEventTitle");
+           Panel edPanel = (Panel)e.Row.FindControl("pnlEventDate");
+           Panel ewPanel = (Panel)e.Row.FindControl("pnlEventWebsite");
+           Panel ecPanel = (Panel)e.Row.FindControl("pnlEventContent");
 
            if (etTitle.Text == null || etTitle.Text.Trim() == string.Empty || etTitle.Text == "")
            {
@@ -96,7 +96,7 @@ public partial class NewsAndEvents : System.Web.UI.Page
                ewPanel.Visible = true;
            }
            
-           if ((ecContent.Text == null) || (ecContent.Text.Trim() == string.Empty) || ecContent.Text == "")
+           if (ecContent.Text == null || ecContent.Text.Trim() == string.Empty || ecContent.Text == "")
            {
                ecPanel.Visible = false;
            }
@@ -111,15 +111,15 @@ public partial class NewsAndEvents : System.Web.UI.Page
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            Label ntTitle = ((Label)(e.Row.FindControl("lblNewsTitle")));
-            Label ndDate = ((Label)(e.Row.FindControl("lblNewsDate")));
-            Label ntTime = ((Label)(e.Row.FindControl("lblNewsTime")));
-            Label ncContent = ((Label)(e.Row.FindControl("lblNewsContent")));
+            Label ntTitle = (Label)e.Row.FindControl("lblNewsTitle");
+            Label ndDate = (Label)e.Row.FindControl("lblNewsDate");
+            Label ntTime = (Label)e.Row.FindControl("lblNewsTime");
+            Label ncContent = (Label)e.Row.FindControl("lblNewsContent");
 
 
-            Panel ntPanel = ((Panel)(e.Row.FindControl("pnlNewsTitle")));
-            Panel ndtPanel = ((Panel)(e.Row.FindControl("pnlNewsDateTime")));
-            Panel ncPanel = ((Panel)(e.Row.FindControl("pnlNewsContent")));
+            Panel ntPanel = (Panel)e.Row.FindControl("pnlNewsTitle");
+            Panel ndtPanel = (Panel)e.Row.FindControl("pnlNewsDateTime");
+            Panel ncPanel = (Panel)e.Row.FindControl("pnlNewsContent");
 
             if (ntTitle.Text == null || ntTitle.Text.Trim() == string.Empty || ntTitle.Text == "")
             {

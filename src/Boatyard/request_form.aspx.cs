@@ -33,7 +33,7 @@ public partial class request_form : System.Web.UI.Page
     }
 
     private string PrepareMailBody(string strTemplateName)    {      
-        string strBody = string.Empty;;
+        string strBody = string.Empty;
   
         try 
         {                
