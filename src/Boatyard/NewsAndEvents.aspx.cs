@@ -37,7 +37,7 @@ public partial class NewsAndEvents : System.Web.UI.Page
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {            
-           HyperLink ecHyperLink = (HyperLink)e.Row.FindControl("hlnkEventWebsite");
+           HyperLink ewHyperLink = (HyperLink)e.Row.FindControl("hlnkEventWebsite");
            Label etTitle = (Label)e.Row.FindControl("lblEventTitle");
            Label btDate = (Label)e.Row.FindControl("lblEventBeginDate");
            Label etDate = (Label)e.Row.FindControl("lblEventEndDate");
@@ -75,24 +75,24 @@ public partial class NewsAndEvents : System.Web.UI.Page
                edPanel.Visible = true; 
            }
 
-           if (ecHyperLink != null && ecHyperLink.Text.Trim() == string.Empty)
+           if (ewHyperLink != null && ewHyperLink.Text.Trim() == string.Empty)
            {
-               ecHyperLink.Text = string.Empty;
-               ecHyperLink.NavigateUrl = string.Empty;
-               ecHyperLink.Visible = false;
+               ewHyperLink.Text = string.Empty;
+               ewHyperLink.NavigateUrl = string.Empty;
+               ewHyperLink.Visible = false;
                ewPanel.Visible = false;
 
            }
-           else if (!ecHyperLink.Text.StartsWith("http://", StringComparison.Ordinal) && !ecHyperLink.Text.StartsWith("https://", StringComparison.Ordinal))
+           else if (!ewHyperLink.Text.StartsWith("http://", StringComparison.Ordinal) && !ewHyperLink.Text.StartsWith("https://", StringComparison.Ordinal))
            {
-               ecHyperLink.Text = "http://" + ecHyperLink.Text.Trim();
-               ecHyperLink.NavigateUrl = ecHyperLink.Text.Trim();
+               ewHyperLink.Text = "http://" + ewHyperLink.Text.Trim();
+               ewHyperLink.NavigateUrl = ewHyperLink.Text.Trim();
                ewPanel.Visible = true;
            }
            else
            {
-               ecHyperLink.Text = ecHyperLink.Text.Trim();
-               ecHyperLink.NavigateUrl = ecHyperLink.Text.Trim();
+               ewHyperLink.Text = ewHyperLink.Text.Trim();
+               ewHyperLink.NavigateUrl = ewHyperLink.Text.Trim();
                ewPanel.Visible = true;
            }
            
